@@ -197,6 +197,7 @@ namespace BinIchSchonDrin
 
         private void buttonBeenden_Click(object sender, EventArgs e)
         {
+            notifyIcon.Dispose();
             Application.Exit();
         }
 
