@@ -193,6 +193,7 @@ namespace BinIchSchonDrin
                 }              
             }
             catch (PingException) { }
+            catch (System.Net.Sockets.SocketException) { }
         }
 
         private void buttonBeenden_Click(object sender, EventArgs e)
