@@ -213,6 +213,7 @@ namespace BinIchSchonDrin
         {
             try
             {
+                if (!File.Exists(soundDatei)) throw new FileNotFoundException("Sound Datei nicht gefunden", soundDatei);
                 simpleSound = new SoundPlayer(soundDatei);
                 simpleSound.Play();
             }
