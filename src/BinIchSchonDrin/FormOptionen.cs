@@ -28,6 +28,7 @@ namespace BinIchSchonDrin
             timer1.Interval = mySettings.timer1Interval;
             SoundDatei = mySettings.SoundDatei;
             checkBoxÜberwachung.Checked = mySettings.checkBoxÜberwachung;
+            timer1.Enabled = checkBoxÜberwachung.Checked;
             checkBoxAutostart.Checked = mySettings.checkBoxAutostart;
 
         }
