@@ -71,6 +71,13 @@ namespace BinIchSchonDrin.Tests
             Find<TextBox>(form, "textBoxIntervall").Text = intervall;
         }
 
+        static void AssertFields(FormOptionen form, string adresse, string timeout, string intervall)
+        {
+            Assert.Equal(adresse, Find<TextBox>(form, "textBoxAdresse").Text);
+            Assert.Equal(timeout, Find<TextBox>(form, "textBoxTimeout").Text);
+            Assert.Equal(intervall, Find<TextBox>(form, "textBoxIntervall").Text);
+        }
+
         static void Tick(FormOptionen form) =>
             typeof(Timer).GetMethod("OnTick", Privat).Invoke(Get<Timer>(form, "timer1"), new object[] { EventArgs.Empty });
 
@@ -130,9 +137,7 @@ namespace BinIchSchonDrin.Tests
         {
             var form = Start("localhost");
 
-            Assert.Equal("localhost", Find<TextBox>(form, "textBoxAdresse").Text);
-            Assert.Equal("500", Find<TextBox>(form, "textBoxTimeout").Text);
-            Assert.Equal("60", Find<TextBox>(form, "textBoxIntervall").Text);
+            AssertFields(form, "localhost", "500", "60");
             Assert.Equal("klick.wav", Find<Label>(form, "LabelSoundPfad").Text);
             Assert.True(Find<CheckBox>(form, "checkBoxÜberwachung").Checked);
             Assert.False(form.Visible);
@@ -283,9 +288,7 @@ namespace BinIchSchonDrin.Tests
 
             Click(form, "buttonAbbrechen");
 
-            Assert.Equal("localhost", Find<TextBox>(form, "textBoxAdresse").Text);
-            Assert.Equal("1000", Find<TextBox>(form, "textBoxTimeout").Text);
-            Assert.Equal("3", Find<TextBox>(form, "textBoxIntervall").Text);
+            AssertFields(form, "localhost", "1000", "3");
             Assert.False(form.Visible);
         }
 
@@ -362,9 +365,7 @@ namespace BinIchSchonDrin.Tests
             var next = new FormOptionen();
             forms.Add(next);
             next.Show();
-            Assert.Equal("localhost", Find<TextBox>(next, "textBoxAdresse").Text);
-            Assert.Equal("700", Find<TextBox>(next, "textBoxTimeout").Text);
-            Assert.Equal("4", Find<TextBox>(next, "textBoxIntervall").Text);
+            AssertFields(next, "localhost", "700", "4");
         }
     }
 }
