@@ -183,14 +183,21 @@ namespace BinIchSchonDrin.Tests
         }
 
         [Fact]
-        public void Tick_HostThatDoesNotResolve_LeavesStateAsItWas()
+        public void Tick_HostThatDoesNotResolve_ShowsNotConnectedAndSoundsWhenBack()
         {
-            var form = Start("no-such-host.invalid");
-
+            var form = Start();
+            FieldInfo address = typeof(FormOptionen).GetField("HostNameOrAddress", Privat);
             Tick(form);
 
-            Assert.Equal("noch kein Ping gesendet", Status(form));
+            address.SetValue(form, "no-such-host.invalid");
+            Tick(form);
             AssertTray(Resources.timeout, form);
+            Assert.Equal("letzter Ping NICHT erfolgreich", Status(form));
+
+            address.SetValue(form, "127.0.0.1");
+            typeof(FormOptionen).GetField("simpleSound", Privat).SetValue(form, null);
+            Tick(form);
+            Assert.Equal(Klick, Get<SoundPlayer>(form, "simpleSound").SoundLocation);
         }
 
         [Fact]
@@ -223,7 +230,7 @@ namespace BinIchSchonDrin.Tests
             Assert.Contains(expected, text);
             Assert.Equal(60000, Get<Timer>(form, "timer1").Interval);
             Tick(form);
-            Assert.Equal("noch kein Ping gesendet", Status(form));
+            Assert.Equal("letzter Ping NICHT erfolgreich", Status(form));
         }
 
         [Fact]

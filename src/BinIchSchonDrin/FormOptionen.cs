@@ -193,8 +193,13 @@ namespace BinIchSchonDrin
                     SoundPlay(SoundDatei);
                 }              
             }
-            catch (PingException) { }
-            catch (System.Net.Sockets.SocketException) { }
+            catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
+            {
+                PingFlanke = false;
+                LabelPingStatus.Text = "letzter Ping NICHT erfolgreich";
+                notifyIcon.Icon = Resources.timeout;
+                notifyIcon.Text = "Prüft Online Status\nTimeout";
+            }
         }
 
         private void buttonBeenden_Click(object sender, EventArgs e)
