@@ -179,7 +179,7 @@ namespace BinIchSchonDrin
                     LabelPingStatus.Text = "letzte Ping Zeit " + reply.RoundtripTime.ToString() + "ms";
                     notifyIcon.Text = "Prüft Online Status\n" +LabelPingStatus.Text;
                 }
-                else if (reply.Status == IPStatus.TimedOut)
+                else
                 {
                     PingFlanke = false; //sonst wird Sound immer angeschmissen
                     LabelPingStatus.Text = "letzter Ping NICHT erfolgreich";
