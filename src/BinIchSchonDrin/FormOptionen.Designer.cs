@@ -307,7 +307,7 @@ namespace BinIchSchonDrin
             this.Text = "Bin ich schon drin - Optionen";
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.Resize += new System.EventHandler(this.FormOption_Resize);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormOptionrn_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormOptionen_FormClosing);
             this.Load += new System.EventHandler(this.FormOptionen_Load);
             this.groupBoxPing.ResumeLayout(false);
             this.groupBoxPing.PerformLayout();

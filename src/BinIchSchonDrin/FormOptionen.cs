@@ -147,7 +147,7 @@ namespace BinIchSchonDrin
                 this.Hide();
             }
         }
-        private void FormOptionrn_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormOptionen_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
