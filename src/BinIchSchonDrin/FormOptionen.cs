@@ -51,8 +51,7 @@ namespace BinIchSchonDrin
 
             textBoxTimeout.Text = Timeout.ToString();
 
-            int filler = timer1.Interval / 1000;
-            textBoxIntervall.Text = filler.ToString();
+            textBoxIntervall.Text = (timer1.Interval / 1000).ToString();
 
             //dialog setzen
             openFileDialogSoundÖffnen.FileName = SoundDatei;
