@@ -99,7 +99,7 @@ namespace BinIchSchonDrin
                 if (checkBoxAutostart.Checked)
                 {
                     //Start eintragen
-                    rkApp.SetValue("BinIchSchonDrin", fiApp.FullName.ToString());
+                    rkApp.SetValue("BinIchSchonDrin", fiApp.FullName);
                     rkApp.Close();
                 }
                 else
